@@ -76,12 +76,14 @@ namespace SpinMyCursor {
             this.mnuSettings.Name = "mnuSettings";
             this.mnuSettings.Size = new System.Drawing.Size(140, 24);
             this.mnuSettings.Text = "&Settings...";
+            this.mnuSettings.Click += new System.EventHandler(this.mnuSettings_Click);
             // 
             // mnuAbout
             // 
             this.mnuAbout.Name = "mnuAbout";
             this.mnuAbout.Size = new System.Drawing.Size(140, 24);
             this.mnuAbout.Text = "&About...";
+            this.mnuAbout.Click += new System.EventHandler(this.mnuAbout_Click);
             // 
             // toolStripSeparator1
             // 
@@ -93,6 +95,7 @@ namespace SpinMyCursor {
             this.mnuExit.Name = "mnuExit";
             this.mnuExit.Size = new System.Drawing.Size(140, 24);
             this.mnuExit.Text = "E&xit !";
+            this.mnuExit.Click += new System.EventHandler(this.mnuExit_Click);
             // 
             // notifyIcon1
             // 

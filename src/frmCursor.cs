@@ -397,6 +397,18 @@ namespace SpinMyCursor {
             frmsettings.Visible = true;
             frmsettings.TopMost = true;
         }
+
+        private void mnuSettings_Click(object sender, EventArgs e) {
+            notifyIcon1_Click(sender, e);
+        }
+
+        private void mnuAbout_Click(object sender, EventArgs e) {
+            MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, "About " + Application.ProductName);
+        }
+
+        private void mnuExit_Click(object sender, EventArgs e) {
+            Fin();
+        }
         #endregion
 
         /// <summary>
