@@ -85,7 +85,6 @@ namespace SpinMyCursor {
             this.btnLoadImage.Size = new System.Drawing.Size(82, 24);
             this.btnLoadImage.TabIndex = 2;
             this.btnLoadImage.Text = "Load...";
-            this.btnLoadImage.UseVisualStyleBackColor = true;
             this.btnLoadImage.Click += new System.EventHandler(this.btnLoadImage_Click);
             // 
             // label2
@@ -209,7 +208,6 @@ namespace SpinMyCursor {
             this.chkFixedCursorAngle.Size = new System.Drawing.Size(113, 17);
             this.chkFixedCursorAngle.TabIndex = 13;
             this.chkFixedCursorAngle.Text = "Fixed cursor angle";
-            this.chkFixedCursorAngle.UseVisualStyleBackColor = true;
             // 
             // chkOnlyAnimateOnMouseMovement
             // 
@@ -219,7 +217,6 @@ namespace SpinMyCursor {
             this.chkOnlyAnimateOnMouseMovement.Size = new System.Drawing.Size(184, 17);
             this.chkOnlyAnimateOnMouseMovement.TabIndex = 14;
             this.chkOnlyAnimateOnMouseMovement.Text = "Only animate on mouse movement";
-            this.chkOnlyAnimateOnMouseMovement.UseVisualStyleBackColor = true;
             // 
             // chkAnimateAlways
             // 
@@ -229,7 +226,6 @@ namespace SpinMyCursor {
             this.chkAnimateAlways.Size = new System.Drawing.Size(97, 17);
             this.chkAnimateAlways.TabIndex = 15;
             this.chkAnimateAlways.Text = "Animate always";
-            this.chkAnimateAlways.UseVisualStyleBackColor = true;
             // 
             // chkSkipSetup
             // 
@@ -239,7 +235,6 @@ namespace SpinMyCursor {
             this.chkSkipSetup.Size = new System.Drawing.Size(176, 17);
             this.chkSkipSetup.TabIndex = 16;
             this.chkSkipSetup.Text = "Don\'t show this window at start";
-            this.chkSkipSetup.UseVisualStyleBackColor = true;
             // 
             // chkAutoStart
             // 
@@ -249,7 +244,6 @@ namespace SpinMyCursor {
             this.chkAutoStart.Size = new System.Drawing.Size(117, 17);
             this.chkAutoStart.TabIndex = 17;
             this.chkAutoStart.Text = "Start with Windows";
-            this.chkAutoStart.UseVisualStyleBackColor = true;
             // 
             // btnSave
             // 
@@ -258,7 +252,6 @@ namespace SpinMyCursor {
             this.btnSave.Size = new System.Drawing.Size(82, 26);
             this.btnSave.TabIndex = 18;
             this.btnSave.Text = "Save";
-            this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // openFileDialog1
