@@ -260,8 +260,7 @@ namespace SpinMyCursor {
                     Settings.Default.CursorImageFile = Application.StartupPath + "\\Cursors\\Sparrow.gif";
                     Settings.Default.Save();
 
-                    MouseLib.SetSystemCursorNormal(true);
-                    Application.Exit();
+                    Fin();
                 }
             } else MyHelper.EscTeller = 0;
 
@@ -385,6 +384,8 @@ namespace SpinMyCursor {
 
         // End
         private void Fin() {
+            // Under Mono a tray icon still shown at exit is taken down by its finalizer, which can hang the exit
+            notifyIcon1.Visible = false;
             MouseLib.SetSystemCursorNormal(true);
             Application.Exit();
         }

@@ -21,8 +21,6 @@ namespace SpinMyCursor.Properties {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal Resources() {
         }
@@ -46,7 +44,7 @@ namespace SpinMyCursor.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap sparrow {
             get {
-                object obj = ResourceManager.GetObject("sparrow", resourceCulture);
+                object obj = ResourceManager.GetObject("sparrow");
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
