@@ -126,6 +126,10 @@ namespace SpinMyCursor.Tests {
             ((CheckBox)f.Controls["chkAutoStart"]).Checked = false;
             ((Button)f.Controls["btnSave"]).PerformClick();
             Assert.Null(Registry.CurrentUser.OpenSubKey(runKey).GetValue("SpinMyCursor"));
+
+            // Closing only hides: frmCursor shows the same instance again
+            f.Close();
+            Assert.False(f.IsDisposed || f.Visible);
             }
         }
 
@@ -138,6 +142,21 @@ namespace SpinMyCursor.Tests {
                 Assert.True(Field<frmSettings>(f, "frmsettings").Visible);
                 Field<ToolStripMenuItem>(f, "mnuExit").PerformClick();
                 Assert.True(PointerShows());
+            }
+        }
+
+        [Fact]
+        public void Animated_gif_holds_frame_0_until_animation_is_on() {
+            Settings.Default.AnimateAlways = false;
+            Settings.Default.OnlyAnimateOnMouseMovement = false;
+            Settings.Default.AnimationSpeed = 20;
+            using (frmCursor f = StartOverlay(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "anim.gif"), 100)) {
+                RunUntil(() => false, 300);
+                Assert.Equal(0, Field<int>(f, "FrameTel"));
+                Settings.Default.AnimateAlways = true;
+                // Three frames: 1, 2, then back to 1
+                Assert.True(RunUntil(() => Field<int>(f, "FrameTel") == 2));
+                Assert.True(RunUntil(() => Field<int>(f, "FrameTel") == 1));
             }
         }
 
