@@ -53,21 +53,21 @@ namespace SpinMyCursor.Tests {
         [Fact]
         public void Angle_points_along_the_movement_in_screen_coordinates() {
             using (frmCursor f = new frmCursor()) {
-            Assert.Equal(90.0001, f.Angle(0, 0, 0, 5), 6);
-            Assert.Equal(270.0001, f.Angle(0, 0, 0, -5), 6);
-            Assert.Equal(0.0001, f.Angle(0, 0, 5, 0), 6);
-            Assert.Equal(180.0001, f.Angle(0, 0, -5, 0), 6);
-            Assert.Equal(153.0001, f.Angle(0, 0, -10, 5), 6);
-            Assert.Equal(315.0001, f.Angle(0, 0, 5, -5), 6);
-            Assert.Equal(45.0001, f.Angle(0, 0, 5, 5), 6);
+                Assert.Equal(90.0001, f.Angle(0, 0, 0, 5), 6);
+                Assert.Equal(270.0001, f.Angle(0, 0, 0, -5), 6);
+                Assert.Equal(0.0001, f.Angle(0, 0, 5, 0), 6);
+                Assert.Equal(180.0001, f.Angle(0, 0, -5, 0), 6);
+                Assert.Equal(153.0001, f.Angle(0, 0, -10, 5), 6);
+                Assert.Equal(315.0001, f.Angle(0, 0, 5, -5), 6);
+                Assert.Equal(45.0001, f.Angle(0, 0, 5, 5), 6);
             }
         }
 
         [Fact]
         public void Distance_is_truncated() {
             using (frmCursor f = new frmCursor()) {
-            Assert.Equal(1, f.Distance(0, 0, 1, 1));
-            Assert.Equal(5, f.Distance(2, 3, -1, -1));
+                Assert.Equal(1, f.Distance(0, 0, 1, 1));
+                Assert.Equal(5, f.Distance(2, 3, -1, -1));
             }
         }
 
@@ -108,28 +108,28 @@ namespace SpinMyCursor.Tests {
             Settings.Default.AutoStart = true;
             Settings.Default.SkipSetup = false;
             using (frmSettings f = new frmSettings()) {
-            f.LoadSettings();
-            f.Show();
-            Assert.Equal("30%", f.Controls["label7"].Text);
-            Assert.True(((CheckBox)f.Controls["chkAutoStart"]).Checked);
+                f.LoadSettings();
+                f.Show();
+                Assert.Equal("30%", f.Controls["label7"].Text);
+                Assert.True(((CheckBox)f.Controls["chkAutoStart"]).Checked);
 
-            ((TrackBar)f.Controls["trackBar1"]).Value = 60;
-            ((CheckBox)f.Controls["chkSkipSetup"]).Checked = true;
-            WinLib.SettingsSaved = false;
-            ((Button)f.Controls["btnSave"]).PerformClick();
-            Assert.Equal(0.6, Settings.Default.CursorTransparency, 2);
-            Assert.True(Settings.Default.SkipSetup);
-            Assert.True(WinLib.SettingsSaved);
-            string runKey = @"Software\Microsoft\Windows\CurrentVersion\Run";
-            Assert.NotNull(Registry.CurrentUser.OpenSubKey(runKey).GetValue("SpinMyCursor"));
+                ((TrackBar)f.Controls["trackBar1"]).Value = 60;
+                ((CheckBox)f.Controls["chkSkipSetup"]).Checked = true;
+                WinLib.SettingsSaved = false;
+                ((Button)f.Controls["btnSave"]).PerformClick();
+                Assert.Equal(0.6, Settings.Default.CursorTransparency, 2);
+                Assert.True(Settings.Default.SkipSetup);
+                Assert.True(WinLib.SettingsSaved);
+                string runKey = @"Software\Microsoft\Windows\CurrentVersion\Run";
+                Assert.NotNull(Registry.CurrentUser.OpenSubKey(runKey).GetValue("SpinMyCursor"));
 
-            ((CheckBox)f.Controls["chkAutoStart"]).Checked = false;
-            ((Button)f.Controls["btnSave"]).PerformClick();
-            Assert.Null(Registry.CurrentUser.OpenSubKey(runKey).GetValue("SpinMyCursor"));
+                ((CheckBox)f.Controls["chkAutoStart"]).Checked = false;
+                ((Button)f.Controls["btnSave"]).PerformClick();
+                Assert.Null(Registry.CurrentUser.OpenSubKey(runKey).GetValue("SpinMyCursor"));
 
-            // Closing only hides: frmCursor shows the same instance again
-            f.Close();
-            Assert.False(f.IsDisposed || f.Visible);
+                // Closing only hides: frmCursor shows the same instance again
+                f.Close();
+                Assert.False(f.IsDisposed || f.Visible);
             }
         }
 
