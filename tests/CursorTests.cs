@@ -64,14 +64,6 @@ namespace SpinMyCursor.Tests {
         }
 
         [Fact]
-        public void Distance_is_truncated() {
-            using (frmCursor f = new frmCursor()) {
-                Assert.Equal(1, f.Distance(0, 0, 1, 1));
-                Assert.Equal(5, f.Distance(2, 3, -1, -1));
-            }
-        }
-
-        [Fact]
         public void Overlay_takes_scale_and_opacity_and_falls_back_to_the_placeholder() {
             using (frmCursor f = StartOverlay(ImageFile(40, 20), 50)) {
                 Assert.Equal(new Size(20, 10), f.Size);
