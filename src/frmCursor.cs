@@ -169,7 +169,7 @@ namespace SpinMyCursor {
             // Check if another instance of the current process is running
             if (processesByName.Length > 1) {
                 // Another instance of the application is already running, so close this instance
-                Application.Exit();
+                Environment.Exit(0);
             }
         }
 

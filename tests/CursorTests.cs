@@ -51,6 +51,22 @@ namespace SpinMyCursor.Tests {
         }
 
         [Fact]
+        public void A_second_copy_ends_at_once() {
+            // Mono names other processes after their binary; trayer docks the tray icons
+            string mono = Path.Combine(Path.GetTempPath(), "SpinMyCursor");
+            File.Copy("/usr/bin/mono-sgen", mono, true);
+            string exe = typeof(frmCursor).Assembly.Location;
+            Process tray = Process.Start("trayer");
+            Process first = Process.Start(mono, exe);
+            RunUntil(() => false, 2000);
+            Process second = Process.Start("mono", exe);
+            bool ended = second.WaitForExit(9000);
+            foreach (Process p in new[] { tray, first, second }) if (!p.HasExited) p.Kill();
+            Assert.True(ended);
+            Assert.Equal(0, second.ExitCode);
+        }
+
+        [Fact]
         public void Angle_points_along_the_movement_in_screen_coordinates() {
             using (frmCursor f = new frmCursor()) {
                 Assert.Equal(90.0001, f.Angle(0, 0, 0, 5), 6);
