@@ -79,6 +79,7 @@ namespace SpinMyCursor {
             float newpercentage;
             TrackBar tb;
             Label lbl;
+            Image oldImage = pictureBox1.Image;
             try {
                 if (!panic)
                     pictureBox1.Image = Image.FromFile(Settings.Default.CursorImageFile);
@@ -87,6 +88,8 @@ namespace SpinMyCursor {
             } catch {
                 pictureBox1.Image = Properties.Resources.sparrow;
             }
+            // The previous image holds GDI resources and keeps its file locked
+            if (oldImage != null) oldImage.Dispose();
 
             // Store original size
             oldcursorheight = pictureBox1.Image.Height;
