@@ -147,7 +147,7 @@ namespace SpinMyCursor {
             this.TopMost = true;
             this.TransparencyKey = System.Drawing.Color.FromArgb(64, 64, 64);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmCursor_FormClosing);
-            this.Shown += new System.EventHandler(this.Form1_Shown);
+            this.Shown += new System.EventHandler(this.frmCursor_Shown);
             this.contextMenuStrip1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);

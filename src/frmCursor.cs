@@ -356,7 +356,7 @@ namespace SpinMyCursor {
             OYY = Cursor.Position.Y;
         }
 
-        private void DrawText(Graphics g) {
+        private void DrawCursor(Graphics g) {
             if (OAn != An && !OneRefresh) return;
             // The rectangle is centred on the origin, so the rotation pivots about the image
             // centre.
@@ -371,7 +371,7 @@ namespace SpinMyCursor {
             // while timer1 keeps the form centred.
             e.Graphics.TranslateTransform(Cursor.Position.X - this.Left, Cursor.Position.Y - this.Top);
             e.Graphics.RotateTransform((float)An);
-            DrawText(e.Graphics);
+            DrawCursor(e.Graphics);
 
             // Redisplay settings after screen resolution change
             if (MyHelper.ReshowSettings) {
@@ -381,7 +381,7 @@ namespace SpinMyCursor {
             }
         }
 
-        private void Form1_Shown(object sender, EventArgs e) {
+        private void frmCursor_Shown(object sender, EventArgs e) {
             MouseLib.SetSystemCursorHide();
         }
 
