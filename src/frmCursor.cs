@@ -35,7 +35,7 @@ namespace SpinMyCursor {
         private Boolean RefreshAfterStartUp = true;
         private frmSettings frmsettings = new frmSettings();
 
-        System.Drawing.Imaging.FrameDimension Dimension = new System.Drawing.Imaging.FrameDimension(Guid.Empty);
+        FrameDimension Dimension = new FrameDimension(Guid.Empty);
         private int FrameCount = 0;
         private int FrameTel = 0;
 
@@ -51,9 +51,7 @@ namespace SpinMyCursor {
             InitializeComponent();
             InitStuff(false);
             if (!Settings.Default.SkipSetup) {
-                Object sender = new Object();
-                EventArgs e = new EventArgs();
-                notifyIcon1_Click(sender, e);
+                notifyIcon1_Click(this, EventArgs.Empty);
             }
         }
 
@@ -106,8 +104,8 @@ namespace SpinMyCursor {
                 // RefreshAfterStartUp is true until the next timer1 tick after InitStuff, so the
                 // constructor call never writes the scale back.
                 if (!RefreshAfterStartUp) {
-                    newpercentage = (float)pictureBox1.Height / oldcursorheight;
-                    newpercentage = (float)Math.Round((double)(newpercentage * 100), 0);
+                    newpercentage = pictureBox1.Height / oldcursorheight;
+                    newpercentage = (float)Math.Round(newpercentage * 100, 0);
                     // Controls are found by name among frmSettings' top-level controls, so
                     // renaming or nesting trackBar2, label8 or lbWarning breaks these casts. The
                     // value must also lie within trackBar2's range.
@@ -128,8 +126,8 @@ namespace SpinMyCursor {
                 pictureBox1.Width = SystemInformation.PrimaryMonitorSize.Width;
                 pictureBox1.Height = pictureBox1.Width;       // Cursor must be square, so height and width must be equal
                 if (!RefreshAfterStartUp) {
-                    newpercentage = (float)pictureBox1.Width / oldcursorwidth;
-                    newpercentage = (float)Math.Round((double)(newpercentage * 100), 0);
+                    newpercentage = pictureBox1.Width / oldcursorwidth;
+                    newpercentage = (float)Math.Round(newpercentage * 100, 0);
                     tb = (TrackBar)frmsettings.Controls["trackBar2"];
                     tb.Value = (int)newpercentage;
                     lbl = (Label)frmsettings.Controls["label8"];
@@ -152,7 +150,7 @@ namespace SpinMyCursor {
             timerGifAnim.Interval = Settings.Default.AnimationSpeed;
             // For a static image this yields one frame, and FrameCount == 1 turns off both
             // animation and the idle repaint.
-            Dimension = new System.Drawing.Imaging.FrameDimension(pictureBox1.Image.FrameDimensionsList[0]);
+            Dimension = new FrameDimension(pictureBox1.Image.FrameDimensionsList[0]);
             FrameCount = pictureBox1.Image.GetFrameCount(Dimension);
             if (Settings.Default.FixedCursorAngle) An = Settings.Default.CursorAngle;      
 
@@ -217,11 +215,9 @@ namespace SpinMyCursor {
         /// The result is truncated, so (0,0)-(1,1) gives 1 and (0,0)-(3,4) gives 5.
         /// </summary>
         public int Distance(int x1, int y1, int x2, int y2) {
-            int distance = 0;
             int Dx = x2 - x1;
             int Dy = y2 - y1;
-            distance = (int)Math.Sqrt(Dx * Dx + Dy * Dy);
-            return distance;
+            return (int)Math.Sqrt(Dx * Dx + Dy * Dy);
         }
 
         private void timer1_Tick(object sender, EventArgs e) {
@@ -364,7 +360,7 @@ namespace SpinMyCursor {
             g.DrawImage(pictureBox1.Image, r);
         }
 
-        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e) {
+        protected override void OnPaint(PaintEventArgs e) {
             if (OAn != An && !OneRefresh) return;
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             // The origin is moved to the pointer in client coordinates, which is the form centre
@@ -437,12 +433,10 @@ namespace SpinMyCursor {
 
             // Keep in standard mode
             if (WinLib.ZetTop) {
-                if (!WinLib.ZetTopOpenDialog) TopMost = true; else
-                    if (WinLib.ZetTopOpenDialog) { 
+                if (!WinLib.ZetTopOpenDialog) TopMost = true; else {
                     // The window is found by its exact title, so this string must match the
                     // dialog's caption.
-                    IntPtr tmpHandle1 = WinLib.FindWindow(null, "Load cursor image"); 
-                    WinLib.SetTopMost(tmpHandle1); 
+                    WinLib.SetTopMost(WinLib.FindWindow(null, "Load cursor image"));
                 }
             }
 
